@@ -14,10 +14,7 @@ namespace UnityEngine
 
 	public class GUISkin : Object { }
 
-	public class Component
-	{
-		public GameObject gameObject;
-	}
+	public class Component { }
 
 	public class MeshRenderer : Component
 	{
@@ -38,7 +35,7 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component, new()
 		{
-			var component = new T { gameObject = this };
+			var component = new T();
 			components.Add(component);
 			return component;
 		}
