@@ -55,13 +55,17 @@ public static class MenuScene
 		m.RunFrame(null);
 	}
 
+	public static string ActiveVehicles(menu m)
+	{
+		return string.Join(" ", new[] { m.bus1, m.bus2, m.bus3, m.lolibus }.Where(v => v.activeSelf).Select(v => v.name));
+	}
+
 	public static void Print(menu m)
 	{
 		foreach (var control in GUI.drawn)
 			Console.WriteLine($"{control.kind} \"{control.label.Replace("\n", "\\n")}\" {control.rect}");
-		var vehicles = new[] { m.bus1, m.bus2, m.bus3, m.lolibus }.Where(v => v.activeSelf).Select(v => v.name);
 		var planes = new[] { m.plane1, m.plane2, m.plane3 }.Select(p => p.GetComponent<MeshRenderer>().enabled ? "on" : "off");
-		Console.WriteLine($"active vehicle: {string.Join(" ", vehicles)}; planes: {string.Join(" ", planes)}; steering wheel: {(CarControllerV2.steeringWheelControl ? "on" : "off")}");
+		Console.WriteLine($"active vehicle: {ActiveVehicles(m)}; planes: {string.Join(" ", planes)}; steering wheel: {(CarControllerV2.steeringWheelControl ? "on" : "off")}");
 		if (Application.levelRequested != null)
 			Console.WriteLine($"load scene: {Application.levelRequested}");
 		if (Application.quitRequested)

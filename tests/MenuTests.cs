@@ -34,7 +34,7 @@ public class MenuTests
 
 	static bool Shows(string label) { return GUI.drawn.Any(c => c.label == label); }
 
-	string Active() { return string.Join(" ", new[] { m.bus1, m.bus2, m.bus3, m.lolibus }.Where(v => v.activeSelf).Select(v => v.name)); }
+	string Active() { return MenuScene.ActiveVehicles(m); }
 
 	[Fact]
 	public void MainMenuOpensVehicleSelectOptionsAndQuits()
