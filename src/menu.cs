@@ -260,7 +260,7 @@ public class menu : MonoBehaviour {
         if (menus == 2)
         {
             GUI.Box(new Rect(0, 0, Screen.width, Screen.height), "");
-            // Its click result is never read, so it only fills the sixth slot of the second row.
+            // Its click result is never read, so it only fills the third slot of the second row.
             GUI.Button(new Rect(Screen.width / 13 * 7, Screen.height / 2, Screen.width / 13 * 2, Screen.width / 13 * 2), "Continue\n soon");
 
             #region WallPlus
